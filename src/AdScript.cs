@@ -1,0 +1,28 @@
+using UnityEngine;
+using GoogleMobileAds.Api;
+
+
+public class AdScript : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+		showBannerAd();
+	}
+
+	void showBannerAd() {
+
+		string adUnitId = "YOUR_AD_UNIT_ID";
+		AdRequest request = new AdRequest.Builder()
+			.AddTestDevice("SIMULATOR")
+			.AddTestDevice("YOUR_TEST_DEVICE_ID")
+			.Build();
+		// SmartBanner spans the screen width, and AdPosition.Top keeps it at the top edge.
+		BannerView bannerView = new BannerView(adUnitId, AdSize.SmartBanner, AdPosition.Top);
+		bannerView.LoadAd(request);
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}
