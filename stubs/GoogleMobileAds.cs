@@ -1,0 +1,25 @@
+// Stand-in for the Google Mobile Ads plug-in: no ad network is reached; LoadAd writes the banner.
+using System;
+
+namespace GoogleMobileAds.Api {
+	public class AdRequest {
+		public string testDevices = "";
+
+		public class Builder : AdRequest {
+			public Builder AddTestDevice (string deviceId) {
+				testDevices += " " + deviceId;
+				return this;
+			}
+
+			public AdRequest Build () => this;
+		}
+	}
+
+	public enum AdSize { SmartBanner }
+
+	public enum AdPosition { Top }
+
+	public class BannerView (string adUnitId, AdSize adSize, AdPosition position) {
+		public void LoadAd (AdRequest request) => Console.WriteLine ($"Banner ad {adUnitId} {adSize} {position}, test devices:{request.testDevices}");
+	}
+}
