@@ -36,10 +36,9 @@ public static class Host {
 		string[] part = click.Split ('.');
 		Scene scene = SceneManager.GetActiveScene ();
 		Component script = scene.objects.SelectMany (g => g.components).FirstOrDefault (c => c.GetType ().Name == part[0]);
-		if (script == null) return click + ": no such script here";
 		script.GetType ().GetMethod (part[1]).Invoke (script, null);
 		foreach (GameObject g in scene.objects) g.SendMessage ("Update");
 		if (SceneManager.GetActiveScene () != scene) Load ();
-		return $"{click}: {SceneManager.GetActiveScene ().name}, timeScale {Time.timeScale}, volume {AudioListener.volume}, score {score.scoreCount:0.00} rising {score.scoreIncreasing}; shown: pause menu {ui.buttons[0].gameObject.activeSelf}, Left/Right {ui.LeftButton.activeSelf}, Pause button {ui.PauseButton.activeSelf}, death menu {ui.theDeathMenu.activeSelf}, score texts {ui.scoreText.activeSelf}";
+		return $"{click}: {SceneManager.GetActiveScene ().name}, timeScale {Time.timeScale}, volume {AudioListener.volume}, score {score.scoreCount:0.00} rising {score.scoreIncreasing}; shown: pause menu {ui.buttons[0].gameObject.activeSelf}, Left/Right {ui.LeftButton.activeSelf}, Pause button {ui.PauseButton.activeSelf}, death menu {ui.theDeathMenu.activeSelf}";
 	}
 }

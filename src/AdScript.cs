@@ -4,6 +4,8 @@ using GoogleMobileAds.Api;
 
 public class AdScript : MonoBehaviour {
 
+	BannerView bannerView;
+
 	// Use this for initialization
 	void Start () {
 		showBannerAd();
@@ -17,12 +19,16 @@ public class AdScript : MonoBehaviour {
 			.AddTestDevice("YOUR_TEST_DEVICE_ID")
 			.Build();
 		// SmartBanner spans the screen width, and AdPosition.Top keeps it at the top edge.
-		BannerView bannerView = new BannerView(adUnitId, AdSize.SmartBanner, AdPosition.Top);
+		bannerView = new BannerView(adUnitId, AdSize.SmartBanner, AdPosition.Top);
 		bannerView.LoadAd(request);
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		
+	}
+
+	void OnDestroy () {
+		bannerView.Destroy ();
 	}
 }

@@ -3,13 +3,8 @@ using System;
 
 namespace GoogleMobileAds.Api {
 	public class AdRequest {
-		public string testDevices = "";
-
 		public class Builder : AdRequest {
-			public Builder AddTestDevice (string deviceId) {
-				testDevices += " " + deviceId;
-				return this;
-			}
+			public Builder AddTestDevice (string deviceId) => this;
 
 			public AdRequest Build () => this;
 		}
@@ -20,6 +15,8 @@ namespace GoogleMobileAds.Api {
 	public enum AdPosition { Top }
 
 	public class BannerView (string adUnitId, AdSize adSize, AdPosition position) {
-		public void LoadAd (AdRequest request) => Console.WriteLine ($"Banner ad {adUnitId} {adSize} {position}, test devices:{request.testDevices}");
+		public void LoadAd (AdRequest request) => Console.WriteLine ($"Banner ad {adUnitId} {adSize} {position}");
+
+		public void Destroy () => Console.WriteLine ("Banner destroyed");
 	}
 }

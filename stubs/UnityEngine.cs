@@ -68,6 +68,9 @@ namespace UnityEngine.SceneManagement {
 	public static class SceneManager {
 		static Scene active = new ();
 		public static Scene GetActiveScene () => active;
-		public static void LoadScene (string sceneName) => active = new () { name = sceneName };
+		public static void LoadScene (string sceneName) {
+			foreach (GameObject g in active.objects) g.SendMessage ("OnDestroy");
+			active = new () { name = sceneName };
+		}
 	}
 }

@@ -15,7 +15,8 @@ public class GameTests {
 
 	[Fact]
 	public void AdScriptShowsBannerAtTop () {
-		Assert.Contains ("YOUR_AD_UNIT_ID SmartBanner Top", output.ToString ());
+		Host.Click ("DeathMenu.RestartGame");
+		Assert.Contains ("YOUR_AD_UNIT_ID SmartBanner Top\nBanner destroyed", output.ToString ());
 	}
 
 	[Theory]
